@@ -165,6 +165,7 @@ namespace ScanndyDownload {
             this.linkLabel.Font = null;
             this.linkLabel.Name = "linkLabel";
             this.linkLabel.TabStop = true;
+            this.linkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel_LinkClicked);
             this.toolTip.SetToolTip(this.linkLabel, resources.GetString("linkLabel.ToolTip"));
             // 
             // groupBox3

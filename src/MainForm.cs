@@ -8,6 +8,8 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.IO.Ports;
+using System.Text;
+using Microsoft.Win32;
 
 namespace ScanndyDownload
 {
@@ -169,10 +171,127 @@ namespace ScanndyDownload
             btnComRefresh.Enabled = true;
         }
 
+        // starts scanndy.dll on the chosen COM port and baud rate
+        private void InitScanndyDll()
+        {
+            initInProgress = true;
+            try
+            {
+                if (dllRunning != 0)
+                    ExitScanndyDll();
+                int err = Module1.initSCANNDYDll(comPort, Convert.ToInt32(cmbxComBps.Text));
+                if (err != 0)
+                {
+                    ShowStatusMsg(String.Format(grm.GetString("strInitFailed"), comPort, err), Color.Red, Color.White, 0);
+                    return;
+                }
+                dllRunning = 1;
+                cmbxComPort.Enabled = false;
+                cmbxComBps.Enabled = false;
+                btnComRefresh.Enabled = false;
+                EnableTransferButtons();
+                Module1.debugSCANNDYDll(cbxDebugLog.Checked ? 1 : 0);
+            }
+            finally
+            {
+                initInProgress = false;
+            }
+        }
+
+        // enables the transfer buttons when no transfer runs; the automatic download keeps download and upload disabled
+        private void EnableTransferButtons()
+        {
+            btnDownload.Enabled = !cbxAutoDl.Checked;
+            btnUpload.Enabled = !cbxAutoDl.Checked;
+            btnConfig.Enabled = true;
+            btnDownloadCancel.Enabled = false;
+            btnUploadStop.Enabled = false;
+        }
+
+        // shows a message of the Strings resources
+        private void ShowMessage(string key)
+        {
+            MessageBox.Show(grm.GetString(key), grm.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+
         // delegates for reading and writing data of the scanner
         private delegate void ScdyReadClDelegate(StreamWriter sw, string name, int tbank, int lines, bool clear, bool open, bool excel);
         private delegate void ScdyReadDelegate(StreamWriter sw, string name, int tbank, int lines, bool clear, bool open, bool excel);
         private delegate void ScdyWriteDelegate(string name, int tbank);
+
+        // reads the datasets of a memory bank into the file (runs on a worker thread)
+        private void ScdyRead(StreamWriter sw, string name, int tbank, int lines, bool clear, bool open, bool excel)
+        {
+            int done = 0;
+            try
+            {
+                try
+                {
+                    string sep = excel ? tbxDelim.Text : " ";
+                    int delay = dataTransferDelayCheck.Checked ? Convert.ToInt32(dataTransferDelay.Text) : 0;
+                    StringBuilder text = new StringBuilder(4096);
+                    uint number;
+                    for (; done < lines && !Module1.dd; done++)
+                    {
+                        if (done > 0)
+                            Thread.Sleep(delay);
+                        if (Module1.readSCANNDY(tbank, done, text, text.Capacity, out number) != 0)
+                            break;
+                        sw.WriteLine(cbxId.Checked ? number.ToString() + sep + text : text.ToString());
+                        lastValidDatasetNumber = number;
+                        ShowProgress(number.ToString() + ": " + text, lines, done + 1);
+                    }
+                }
+                finally
+                {
+                    sw.Close();
+                    if (clear && done == lines && !Module1.dd)
+                        Module1.eraseSCANNDY(tbank);
+                    ShowProgress("", 0, 0);
+                    this.BeginInvoke(new MethodInvoker(EnableTransferButtons));
+                }
+                if (open)
+                    System.Diagnostics.Process.Start(name);
+                if (cbxNotifyDlDone.Checked)
+                    MessageBox.Show(String.Format(grm.GetString("strDlDone"), done, name));
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.ToString(), grm.GetString("strErr"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        // writes the lines of the file as datasets into a memory bank (runs on a worker thread)
+        private void ScdyWrite(string name, int tbank)
+        {
+            int done = 0;
+            try
+            {
+                try
+                {
+                    string[] data = File.ReadAllLines(name);
+                    if (cbxEraseScdyDataUl.Checked)
+                        Module1.eraseSCANNDY(tbank);
+                    for (; done < data.Length && !Module1.dd; done++)
+                    {
+                        if (Module1.writeSCANNDY(tbank, data[done]) != 0)
+                            break;
+                        ShowProgress((done + 1).ToString() + ": " + data[done], data.Length, done + 1);
+                    }
+                }
+                finally
+                {
+                    ShowProgress("", 0, 0);
+                    this.BeginInvoke(new MethodInvoker(EnableTransferButtons));
+                }
+                if (cbxNotifyUlDone.Checked)
+                    MessageBox.Show(String.Format(grm.GetString("strUlDone"), done, tbank));
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.ToString(), grm.GetString("strErr"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
 
         //-------- display messages on the window -----------
 
@@ -402,6 +521,15 @@ namespace ScanndyDownload
 
         private void cbxDebugLog_CheckedChanged_1(object sender, EventArgs e)
         {
+            try
+            {
+                if (dllRunning != 0)
+                    Module1.debugSCANNDYDll(cbxDebugLog.Checked ? 1 : 0);
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.ToString(), grm.GetString("strErr"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
         }
 
         private void groupBox2_Enter(object sender, EventArgs e)
@@ -442,8 +570,239 @@ namespace ScanndyDownload
 
         private void btnUploadStop_Click(object sender, EventArgs e)
         {
-            
-            
+            try
+            {
+                Module1.dd = true;
+                btnUploadStop.Enabled = false;
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.ToString(), grm.GetString("strErr"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        // connects at the first tick, then shows whether a scanner answers and starts the automatic download
+        private void timerConnected_Tick(object sender, EventArgs e)
+        {
+            try
+            {
+                if (initStart)
+                {
+                    initStart = false;
+                    InitScanndyDll();
+                }
+                else if (dllRunning != 0 && !initInProgress)
+                {
+                    if (Module1.statusSCANNDY() == 0)
+                    {
+                        ShowStatusMsg(grm.GetString("strNoScanner"), Color.Yellow, Color.Black, 0);
+                        return;
+                    }
+                    ShowStatusMsg(grm.GetString("strConnected"), Color.LightGreen, Color.Black, 0);
+                    if (cbxAutoDl.Checked && !Module1.dl && Module1.countSCANNDY(Convert.ToInt32(tbxMemBankDl.Text)) > 0)
+                    {
+                        timerConnected.Stop();
+                        btnSave_Click(sender, e);
+                        timerConnected.Start();
+                    }
+                }
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.ToString(), grm.GetString("strErr"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        private void btnComRefresh_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                GetSerialPortNames();
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.ToString(), grm.GetString("strErr"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        private void btnDisconnect_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ExitScanndyDll();
+                ShowStatusMsg(grm.GetString("strDisconnected"), SystemColors.Control, Color.Black, 0);
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.ToString(), grm.GetString("strErr"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        // downloads the datasets of the memory bank into the file on a worker thread
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string name = tbxPathDl.Text;
+                int tbank = Convert.ToInt32(tbxMemBankDl.Text);
+                bool append = rbtnAppend.Checked;
+                if (name.Length == 0)
+                {
+                    ShowMessage("strNoPath");
+                    return;
+                }
+                if (cbxExcel.Checked && tbxDelim.Text.Length == 0)
+                {
+                    ShowMessage("strNoDelim");
+                    return;
+                }
+                if (Module1.statusSCANNDY() == 0)
+                {
+                    ShowMessage("strNoScanner");
+                    return;
+                }
+                if (cbxDate.Checked)
+                {
+                    name = Path.Combine(Path.GetDirectoryName(name), Path.GetFileNameWithoutExtension(name) + "_" + DateTime.Now.ToString("yyyy-MM-dd") + Path.GetExtension(name));
+                    append = true;
+                }
+                StreamWriter sw = new StreamWriter(name, append);
+                Module1.dd = false;
+                Module1.dl = true;
+                btnDownload.Enabled = false;
+                btnUpload.Enabled = false;
+                btnConfig.Enabled = false;
+                btnDownloadCancel.Enabled = true;
+                ScdyReadDelegate srd = new ScdyReadDelegate(ScdyRead);
+                srd.BeginInvoke(sw, name, tbank, Module1.countSCANNDY(tbank), cbxEraseScdyDataDl.Checked, cbxOpenDefaultApp.Checked, cbxExcel.Checked, null, null);
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.ToString(), grm.GetString("strErr"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        // uploads the lines of the file into the memory bank on a worker thread
+        private void UploadScanndyData()
+        {
+            string name = tbxPathUl.Text;
+            if (!File.Exists(name) || Module1.statusSCANNDY() == 0)
+            {
+                ShowMessage(File.Exists(name) ? "strNoScanner" : "strNoFile");
+                EnableTransferButtons();
+                return;
+            }
+            Module1.dd = false;
+            Module1.dl = true;
+            btnUploadStop.Enabled = true;
+            ScdyWriteDelegate swd = new ScdyWriteDelegate(ScdyWrite);
+            swd.BeginInvoke(name, Convert.ToInt32(tbxMemBankUl.Text), null, null);
+        }
+
+        // asks for a file to send to the scanner; empty when a transfer runs, no scanner answers or none is chosen
+        private string ChooseScannerFile(string filterKey)
+        {
+            if (Module1.dl || Module1.statusSCANNDY() == 0)
+            {
+                ShowMessage(Module1.dl ? "strTransferRuns" : "strNoScanner");
+                return "";
+            }
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = grm.GetString(filterKey);
+                return dlg.ShowDialog() == DialogResult.OK ? dlg.FileName : "";
+            }
+        }
+
+        // shows on the status line whether the scanner took a file
+        private void ShowSendResult(int err, string doneKey, string failedKey)
+        {
+            if (err == 0)
+                ShowStatusMsg(grm.GetString(doneKey), Color.LightGreen, Color.Black, 2000);
+            else
+                ShowStatusMsg(String.Format(grm.GetString(failedKey), err), Color.Red, Color.White, 2000);
+        }
+
+        private void btnConfig_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string name = ChooseScannerFile("strConfigFilter");
+                if (name.Length > 0)
+                    ShowSendResult(Module1.configSCANNDY(name), "strConfigDone", "strConfigFailed");
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.ToString(), grm.GetString("strErr"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        private void btnFwUpdate_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string name = ChooseScannerFile("strFwFilter");
+                if (name.Length > 0 && MessageBox.Show(grm.GetString("strFwQuestion"), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    ShowSendResult(Module1.firmwareSCANNDY(name), "strFwDone", "strFwFailed");
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.ToString(), grm.GetString("strErr"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        // controls whose state is kept between runs under regkey
+        private Control[] SettingsControls()
+        {
+            return new Control[] { cmbxComPort, cmbxComBps, tbxPathDl, tbxMemBankDl, tbxPathUl, tbxMemBankUl, tbxDelim, dataTransferDelay,
+                cbxDate, cbxId, cbxExcel, cbxEraseScdyDataDl, cbxOpenDefaultApp, cbxNotifyDlDone, cbxAutoDl, dataTransferDelayCheck,
+                cbxEraseScdyDataUl, cbxNotifyUlDone, cbxDebugLog, rbtnAppend, rbtnOverwrite };
+        }
+
+        // restores the user settings; where nothing was saved, the designer's values stay
+        private void LoadSettings()
+        {
+            foreach (Control ctl in SettingsControls())
+            {
+                object val = Registry.GetValue(regkey, ctl.Name, null);
+                if (val == null)
+                    continue;
+                if (ctl is CheckBox)
+                    ((CheckBox)ctl).Checked = Convert.ToBoolean(val);
+                else if (ctl is RadioButton)
+                    ((RadioButton)ctl).Checked = Convert.ToBoolean(val);
+                else
+                    ctl.Text = val.ToString();
+            }
+        }
+
+        // saves the user settings
+        private void SaveSettings()
+        {
+            foreach (Control ctl in SettingsControls())
+            {
+                if (ctl is CheckBox)
+                    Registry.SetValue(regkey, ctl.Name, ((CheckBox)ctl).Checked.ToString());
+                else if (ctl is RadioButton)
+                    Registry.SetValue(regkey, ctl.Name, ((RadioButton)ctl).Checked.ToString());
+                else
+                    Registry.SetValue(regkey, ctl.Name, ctl.Text);
+            }
+        }
+
+        // saves the user settings and stops scanndy.dll when the window closes
+        private void MainFormClosing(object sender, FormClosingEventArgs e)
+        {
+            try
+            {
+                SaveSettings();
+                if (dllRunning != 0)
+                    ExitScanndyDll();
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.ToString(), grm.GetString("strErr"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
         }
 
     } // class MainForm

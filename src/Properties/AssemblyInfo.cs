@@ -1,0 +1,5 @@
+using System.Reflection;
+
+[assembly: AssemblyTitle("ScanndyDownload")]
+[assembly: AssemblyProduct("Scanndy Download")]
+[assembly: AssemblyVersion("1.0.0")]
