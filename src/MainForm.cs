@@ -253,7 +253,7 @@ namespace ScanndyDownload
                 if (open)
                     System.Diagnostics.Process.Start(name);
                 if (cbxNotifyDlDone.Checked)
-                    MessageBox.Show(String.Format(grm.GetString("strDlDone"), done, name));
+                    MessageBox.Show(String.Format(grm.GetString("strDlDone"), done, name), Application.ProductName);
             }
             catch (Exception exc)
             {
@@ -285,7 +285,7 @@ namespace ScanndyDownload
                     this.BeginInvoke(new MethodInvoker(EnableTransferButtons));
                 }
                 if (cbxNotifyUlDone.Checked)
-                    MessageBox.Show(String.Format(grm.GetString("strUlDone"), done, tbank));
+                    MessageBox.Show(String.Format(grm.GetString("strUlDone"), done, tbank), Application.ProductName);
             }
             catch (Exception exc)
             {
@@ -718,9 +718,9 @@ namespace ScanndyDownload
         private void ShowSendResult(int err, string doneKey, string failedKey)
         {
             if (err == 0)
-                ShowStatusMsg(grm.GetString(doneKey), Color.LightGreen, Color.Black, 2000);
+                ShowStatusMsg(grm.GetString(doneKey), Color.LightGreen, Color.Black, 0);
             else
-                ShowStatusMsg(String.Format(grm.GetString(failedKey), err), Color.Red, Color.White, 2000);
+                ShowStatusMsg(String.Format(grm.GetString(failedKey), err), Color.Red, Color.White, 0);
         }
 
         private void btnConfig_Click(object sender, EventArgs e)
