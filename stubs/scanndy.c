@@ -32,9 +32,10 @@ static const char *device(void)
 /* path of a file in the scanner's folder; NULL while no scanner answers */
 static const char *device_file(char *path, const char *name)
 {
-    if (!running || device() == NULL)
+    const char *dir = device();
+    if (!running || dir == NULL)
         return NULL;
-    snprintf(path, FILENAME_MAX, "%s/%s", device(), name);
+    snprintf(path, FILENAME_MAX, "%s/%s", dir, name);
     return path;
 }
 
@@ -52,9 +53,10 @@ static void trace(const char *format, ...)
     char path[FILENAME_MAX];
     FILE *log;
     va_list args;
-    if (!debug || device() == NULL)
+    const char *dir = device();
+    if (!debug || dir == NULL)
         return;
-    snprintf(path, sizeof path, "%s/scanndy.log", device());
+    snprintf(path, sizeof path, "%s/scanndy.log", dir);
     log = fopen(path, "a");
     if (log == NULL)
         return;
