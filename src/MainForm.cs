@@ -30,6 +30,16 @@ namespace ScanndyDownload
         private bool initStart;
         private bool initInProgress;
 
+        // options of the data transfer, read on the UI thread before the worker thread starts
+        private string dlDelim;
+        private int dlDelay;
+        private bool dlId;
+        private bool dlNotify;
+        private bool ulErase;
+        private bool ulNotify;
+        // held by the worker thread while it calls scanndy.dll, so that the library is not stopped under it
+        private readonly object scanndyLock = new object();
+
         /// <summary>
         /// Constructor
         /// Initialisation of the mani form window.
@@ -164,7 +174,9 @@ namespace ScanndyDownload
         {
             btnDownloadCancel.Enabled = false;
             btnUploadStop.Enabled = false;
-            Module1.exitSCANNDYDll();
+            Module1.dd = true;
+            lock (scanndyLock)
+                Module1.exitSCANNDYDll();
             dllRunning = 0;
             cmbxComPort.Enabled = true;
             cmbxComBps.Enabled = true;
@@ -225,34 +237,36 @@ namespace ScanndyDownload
             int done = 0;
             try
             {
-                try
+                lock (scanndyLock)
                 {
-                    string sep = excel ? tbxDelim.Text : " ";
-                    int delay = dataTransferDelayCheck.Checked ? Convert.ToInt32(dataTransferDelay.Text) : 0;
-                    StringBuilder text = new StringBuilder(4096);
-                    uint number;
-                    for (; done < lines && !Module1.dd; done++)
+                    try
                     {
-                        if (done > 0)
-                            Thread.Sleep(delay);
-                        if (Module1.readSCANNDY(tbank, done, text, text.Capacity, out number) != 0)
-                            break;
-                        sw.WriteLine(cbxId.Checked ? number.ToString() + sep + text : text.ToString());
-                        lastValidDatasetNumber = number;
-                        ShowProgress(number.ToString() + ": " + text, lines, done + 1);
+                        string sep = excel ? dlDelim : " ";
+                        StringBuilder text = new StringBuilder(4096);
+                        uint number;
+                        for (; done < lines && !Module1.dd; done++)
+                        {
+                            if (done > 0)
+                                Thread.Sleep(dlDelay);
+                            if (Module1.readSCANNDY(tbank, done, text, text.Capacity, out number) != 0)
+                                break;
+                            sw.WriteLine(dlId ? number.ToString() + sep + text : text.ToString());
+                            lastValidDatasetNumber = number;
+                            ShowProgress(number.ToString() + ": " + text, lines, done + 1);
+                        }
                     }
-                }
-                finally
-                {
-                    sw.Close();
-                    if (clear && done == lines && !Module1.dd)
-                        Module1.eraseSCANNDY(tbank);
-                    ShowProgress("", 0, 0);
-                    this.BeginInvoke(new MethodInvoker(EnableTransferButtons));
+                    finally
+                    {
+                        sw.Close();
+                        if (clear && done == lines && !Module1.dd)
+                            Module1.eraseSCANNDY(tbank);
+                        ShowProgress("", 0, 0);
+                        this.BeginInvoke(new MethodInvoker(EnableTransferButtons));
+                    }
                 }
                 if (open)
                     System.Diagnostics.Process.Start(name);
-                if (cbxNotifyDlDone.Checked)
+                if (dlNotify)
                     MessageBox.Show(String.Format(grm.GetString("strDlDone"), done, name), Application.ProductName);
             }
             catch (Exception exc)
@@ -267,24 +281,27 @@ namespace ScanndyDownload
             int done = 0;
             try
             {
-                try
+                lock (scanndyLock)
                 {
-                    string[] data = File.ReadAllLines(name);
-                    if (cbxEraseScdyDataUl.Checked)
-                        Module1.eraseSCANNDY(tbank);
-                    for (; done < data.Length && !Module1.dd; done++)
+                    try
                     {
-                        if (Module1.writeSCANNDY(tbank, data[done]) != 0)
-                            break;
-                        ShowProgress((done + 1).ToString() + ": " + data[done], data.Length, done + 1);
+                        string[] data = File.ReadAllLines(name);
+                        if (ulErase)
+                            Module1.eraseSCANNDY(tbank);
+                        for (; done < data.Length && !Module1.dd; done++)
+                        {
+                            if (Module1.writeSCANNDY(tbank, data[done]) != 0)
+                                break;
+                            ShowProgress((done + 1).ToString() + ": " + data[done], data.Length, done + 1);
+                        }
+                    }
+                    finally
+                    {
+                        ShowProgress("", 0, 0);
+                        this.BeginInvoke(new MethodInvoker(EnableTransferButtons));
                     }
                 }
-                finally
-                {
-                    ShowProgress("", 0, 0);
-                    this.BeginInvoke(new MethodInvoker(EnableTransferButtons));
-                }
-                if (cbxNotifyUlDone.Checked)
+                if (ulNotify)
                     MessageBox.Show(String.Format(grm.GetString("strUlDone"), done, tbank), Application.ProductName);
             }
             catch (Exception exc)
@@ -666,6 +683,10 @@ namespace ScanndyDownload
                     name = Path.Combine(Path.GetDirectoryName(name), Path.GetFileNameWithoutExtension(name) + "_" + DateTime.Now.ToString("yyyy-MM-dd") + Path.GetExtension(name));
                     append = true;
                 }
+                dlDelim = tbxDelim.Text;
+                dlDelay = dataTransferDelayCheck.Checked ? Convert.ToInt32(dataTransferDelay.Text) : 0;
+                dlId = cbxId.Checked;
+                dlNotify = cbxNotifyDlDone.Checked;
                 StreamWriter sw = new StreamWriter(name, append);
                 Module1.dd = false;
                 Module1.dl = true;
@@ -692,6 +713,8 @@ namespace ScanndyDownload
                 EnableTransferButtons();
                 return;
             }
+            ulErase = cbxEraseScdyDataUl.Checked;
+            ulNotify = cbxNotifyUlDone.Checked;
             Module1.dd = false;
             Module1.dl = true;
             btnUploadStop.Enabled = true;

@@ -246,13 +246,17 @@ namespace ScanndyDownload.Tests
             Check("cbxDate", false);
             Check("dataTransferDelayCheck", true);
             SetText("dataTransferDelay", "1000");
+            Check("cbxDebugLog", true);
             File.WriteAllLines(Bank(1), new[] { "a", "b", "c" });
             SetText("tbxPathDl", Path.Combine(folder, "data.txt"));
             Click("btnDownload");
+            Thread.Sleep(200);
             Click("btnDownloadCancel");
             WaitTransfer();
             CollectionAssert.AreEqual(new[] { "a", "b", "c" }, BankLines(1));
             Assert.Less(File.ReadAllLines(Path.Combine(folder, "data.txt")).Length, 3);
+            string[] log = File.ReadAllLines(Path.Combine(device, "scanndy.log"));
+            Assert.IsFalse(log.SkipWhile(line => line != "exitSCANNDYDll()").Any(line => line.StartsWith("readSCANNDY")), "read after the library was stopped");
         }
 
         [Test]
