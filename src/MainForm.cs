@@ -146,7 +146,7 @@ namespace ScanndyDownload
                     {
                         IntPtr valptr = Marshal.StringToHGlobalAnsi((ports[ii].Substring(3))); //extract number
                         sbyte* val = (sbyte*)valptr.ToPointer();
-                        int po = Module1.atoi(val);
+                        int po = Scanndy.atoi(val);
                         Marshal.FreeHGlobal(valptr);
                         if(0 != po)
                             cmbxComPort.Items.Add(po.ToString("d"));
@@ -174,9 +174,9 @@ namespace ScanndyDownload
         {
             btnDownloadCancel.Enabled = false;
             btnUploadStop.Enabled = false;
-            Module1.dd = true;
+            Scanndy.stopTransfer = true;
             lock (scanndyLock)
-                Module1.exitSCANNDYDll();
+                Scanndy.exitSCANNDYDll();
             dllRunning = 0;
             cmbxComPort.Enabled = true;
             cmbxComBps.Enabled = true;
@@ -191,7 +191,7 @@ namespace ScanndyDownload
             {
                 if (dllRunning != 0)
                     ExitScanndyDll();
-                int err = Module1.initSCANNDYDll(comPort, Convert.ToInt32(cmbxComBps.Text));
+                int err = Scanndy.initSCANNDYDll(comPort, Convert.ToInt32(cmbxComBps.Text));
                 if (err != 0)
                 {
                     ShowStatusMsg(String.Format(grm.GetString("strInitFailed"), comPort, err), Color.Red, Color.White, 0);
@@ -202,7 +202,7 @@ namespace ScanndyDownload
                 cmbxComBps.Enabled = false;
                 btnComRefresh.Enabled = false;
                 EnableTransferButtons();
-                Module1.debugSCANNDYDll(cbxDebugLog.Checked ? 1 : 0);
+                Scanndy.debugSCANNDYDll(cbxDebugLog.Checked ? 1 : 0);
             }
             finally
             {
@@ -244,11 +244,11 @@ namespace ScanndyDownload
                         string sep = excel ? dlDelim : " ";
                         StringBuilder text = new StringBuilder(4096);
                         uint number;
-                        for (; done < lines && !Module1.dd; done++)
+                        for (; done < lines && !Scanndy.stopTransfer; done++)
                         {
                             if (done > 0)
                                 Thread.Sleep(dlDelay);
-                            if (Module1.readSCANNDY(tbank, done, text, text.Capacity, out number) != 0)
+                            if (Scanndy.readSCANNDY(tbank, done, text, text.Capacity, out number) != 0)
                                 break;
                             sw.WriteLine(dlId ? number.ToString() + sep + text : text.ToString());
                             lastValidDatasetNumber = number;
@@ -258,8 +258,8 @@ namespace ScanndyDownload
                     finally
                     {
                         sw.Close();
-                        if (clear && done == lines && !Module1.dd)
-                            Module1.eraseSCANNDY(tbank);
+                        if (clear && done == lines && !Scanndy.stopTransfer)
+                            Scanndy.eraseSCANNDY(tbank);
                         ShowProgress("", 0, 0);
                         this.BeginInvoke(new MethodInvoker(EnableTransferButtons));
                     }
@@ -287,10 +287,10 @@ namespace ScanndyDownload
                     {
                         string[] data = File.ReadAllLines(name);
                         if (ulErase)
-                            Module1.eraseSCANNDY(tbank);
-                        for (; done < data.Length && !Module1.dd; done++)
+                            Scanndy.eraseSCANNDY(tbank);
+                        for (; done < data.Length && !Scanndy.stopTransfer; done++)
                         {
-                            if (Module1.writeSCANNDY(tbank, data[done]) != 0)
+                            if (Scanndy.writeSCANNDY(tbank, data[done]) != 0)
                                 break;
                             ShowProgress((done + 1).ToString() + ": " + data[done], data.Length, done + 1);
                         }
@@ -368,7 +368,7 @@ namespace ScanndyDownload
                 {
                    if(total == 0 && done == 0)
                    {
-                       Module1.dl = false;
+                       Scanndy.transferRunning = false;
                    }
                    if(Monitor.Visible == true)
                        Monitor.Visible = false;
@@ -424,7 +424,7 @@ namespace ScanndyDownload
             {
                 ShowProgress("", 0, 0);
                 lastValidDatasetNumber = 0;
-                Module1.dd = true;
+                Scanndy.stopTransfer = true;
                 InitScanndyDll();
             }
             catch (Exception exc)
@@ -494,27 +494,27 @@ namespace ScanndyDownload
 
         private void cbxAutoDl_CheckedChanged(object sender, EventArgs e)
         {
-            if (0 == (Module1.dm & 1u))
+            if (0 == (Scanndy.dm & 1u))
             {
-                Module1.dm |= 1u;
+                Scanndy.dm |= 1u;
                 bool resetDm = false;
                 try
                 {
-                    Module1.df = false;
+                    Scanndy.eraseDlBeforeAutoDl = false;
                     resetDm = true;
                 }
                 finally
                 {
                     if (!resetDm)
                     {
-                        Module1.dm &= ~1u;
+                        Scanndy.dm &= ~1u;
                     }
                 }
             }
 
             if (true == cbxAutoDl.Checked)
             {
-                Module1.df = cbxEraseScdyDataDl.Checked;
+                Scanndy.eraseDlBeforeAutoDl = cbxEraseScdyDataDl.Checked;
                 cbxEraseScdyDataDl.Checked = true;
                 cbxEraseScdyDataDl.Enabled = false;
                 btnDownload.Enabled = false;
@@ -522,7 +522,7 @@ namespace ScanndyDownload
             }
             else
             {
-                cbxEraseScdyDataDl.Checked = Module1.df;
+                cbxEraseScdyDataDl.Checked = Scanndy.eraseDlBeforeAutoDl;
                 cbxEraseScdyDataDl.Enabled = true;
             }
         }
@@ -541,7 +541,7 @@ namespace ScanndyDownload
             try
             {
                 if (dllRunning != 0)
-                    Module1.debugSCANNDYDll(cbxDebugLog.Checked ? 1 : 0);
+                    Scanndy.debugSCANNDYDll(cbxDebugLog.Checked ? 1 : 0);
             }
             catch (Exception exc)
             {
@@ -557,7 +557,7 @@ namespace ScanndyDownload
         private void btnDownloadCancel_Click(object sender, EventArgs e)
         {
             try{
-                Module1.dd = true;
+                Scanndy.stopTransfer = true;
                 btnDownloadCancel.Enabled = false;
                 InitScanndyDll();
             }
@@ -589,7 +589,7 @@ namespace ScanndyDownload
         {
             try
             {
-                Module1.dd = true;
+                Scanndy.stopTransfer = true;
                 btnUploadStop.Enabled = false;
             }
             catch (Exception exc)
@@ -610,13 +610,13 @@ namespace ScanndyDownload
                 }
                 else if (dllRunning != 0 && !initInProgress)
                 {
-                    if (Module1.statusSCANNDY() == 0)
+                    if (Scanndy.statusSCANNDY() == 0)
                     {
                         ShowStatusMsg(grm.GetString("strNoScanner"), Color.Yellow, Color.Black, 0);
                         return;
                     }
                     ShowStatusMsg(grm.GetString("strConnected"), Color.LightGreen, Color.Black, 0);
-                    if (cbxAutoDl.Checked && !Module1.dl && Module1.countSCANNDY(Convert.ToInt32(tbxMemBankDl.Text)) > 0)
+                    if (cbxAutoDl.Checked && !Scanndy.transferRunning && Scanndy.countSCANNDY(Convert.ToInt32(tbxMemBankDl.Text)) > 0)
                     {
                         timerConnected.Stop();
                         btnSave_Click(sender, e);
@@ -673,7 +673,7 @@ namespace ScanndyDownload
                     ShowMessage("strNoDelim");
                     return;
                 }
-                if (Module1.statusSCANNDY() == 0)
+                if (Scanndy.statusSCANNDY() == 0)
                 {
                     ShowMessage("strNoScanner");
                     return;
@@ -688,14 +688,14 @@ namespace ScanndyDownload
                 dlId = cbxId.Checked;
                 dlNotify = cbxNotifyDlDone.Checked;
                 StreamWriter sw = new StreamWriter(name, append);
-                Module1.dd = false;
-                Module1.dl = true;
+                Scanndy.stopTransfer = false;
+                Scanndy.transferRunning = true;
                 btnDownload.Enabled = false;
                 btnUpload.Enabled = false;
                 btnConfig.Enabled = false;
                 btnDownloadCancel.Enabled = true;
                 ScdyReadDelegate srd = new ScdyReadDelegate(ScdyRead);
-                srd.BeginInvoke(sw, name, tbank, Module1.countSCANNDY(tbank), cbxEraseScdyDataDl.Checked, cbxOpenDefaultApp.Checked, cbxExcel.Checked, null, null);
+                srd.BeginInvoke(sw, name, tbank, Scanndy.countSCANNDY(tbank), cbxEraseScdyDataDl.Checked, cbxOpenDefaultApp.Checked, cbxExcel.Checked, null, null);
             }
             catch (Exception exc)
             {
@@ -707,7 +707,7 @@ namespace ScanndyDownload
         private void UploadScanndyData()
         {
             string name = tbxPathUl.Text;
-            if (!File.Exists(name) || Module1.statusSCANNDY() == 0)
+            if (!File.Exists(name) || Scanndy.statusSCANNDY() == 0)
             {
                 ShowMessage(File.Exists(name) ? "strNoScanner" : "strNoFile");
                 EnableTransferButtons();
@@ -715,8 +715,8 @@ namespace ScanndyDownload
             }
             ulErase = cbxEraseScdyDataUl.Checked;
             ulNotify = cbxNotifyUlDone.Checked;
-            Module1.dd = false;
-            Module1.dl = true;
+            Scanndy.stopTransfer = false;
+            Scanndy.transferRunning = true;
             btnUploadStop.Enabled = true;
             ScdyWriteDelegate swd = new ScdyWriteDelegate(ScdyWrite);
             swd.BeginInvoke(name, Convert.ToInt32(tbxMemBankUl.Text), null, null);
@@ -725,9 +725,9 @@ namespace ScanndyDownload
         // asks for a file to send to the scanner; empty when a transfer runs, no scanner answers or none is chosen
         private string ChooseScannerFile(string filterKey)
         {
-            if (Module1.dl || Module1.statusSCANNDY() == 0)
+            if (Scanndy.transferRunning || Scanndy.statusSCANNDY() == 0)
             {
-                ShowMessage(Module1.dl ? "strTransferRuns" : "strNoScanner");
+                ShowMessage(Scanndy.transferRunning ? "strTransferRuns" : "strNoScanner");
                 return "";
             }
             using (OpenFileDialog dlg = new OpenFileDialog())
@@ -752,7 +752,7 @@ namespace ScanndyDownload
             {
                 string name = ChooseScannerFile("strConfigFilter");
                 if (name.Length > 0)
-                    ShowSendResult(Module1.configSCANNDY(name), "strConfigDone", "strConfigFailed");
+                    ShowSendResult(Scanndy.configSCANNDY(name), "strConfigDone", "strConfigFailed");
             }
             catch (Exception exc)
             {
@@ -766,7 +766,7 @@ namespace ScanndyDownload
             {
                 string name = ChooseScannerFile("strFwFilter");
                 if (name.Length > 0 && MessageBox.Show(grm.GetString("strFwQuestion"), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                    ShowSendResult(Module1.firmwareSCANNDY(name), "strFwDone", "strFwFailed");
+                    ShowSendResult(Scanndy.firmwareSCANNDY(name), "strFwDone", "strFwFailed");
             }
             catch (Exception exc)
             {

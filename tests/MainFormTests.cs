@@ -102,7 +102,7 @@ namespace ScanndyDownload.Tests
         // waits until the data transfer on the worker thread has ended
         void WaitTransfer()
         {
-            FieldInfo dl = typeof(MainForm).Assembly.GetType("ScanndyDownload.Module1").GetField("dl");
+            FieldInfo dl = typeof(MainForm).Assembly.GetType("ScanndyDownload.Scanndy").GetField("transferRunning");
             for (int i = 0; i < 500 && (bool)dl.GetValue(null); i++)
             {
                 Application.DoEvents();

@@ -5,16 +5,16 @@ using System.Text;
 namespace ScanndyDownload
 {
     /// <summary>
-    /// Module level members: transfer flags and the functions of scanndy.dll
+    /// Transfer flags and the functions of scanndy.dll
     /// </summary>
-    internal static class Module1
+    internal static class Scanndy
     {
         // a data transfer runs
-        public static bool dl;
+        public static bool transferRunning;
         // the running data transfer is to stop
-        public static bool dd;
+        public static bool stopTransfer;
         // state of the erase check box before the automatic download forced it on
-        public static bool df;
+        public static bool eraseDlBeforeAutoDl;
         // initialisation mask of the automatic download
         public static uint dm;
 
