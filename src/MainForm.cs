@@ -494,24 +494,6 @@ namespace ScanndyDownload
 
         private void cbxAutoDl_CheckedChanged(object sender, EventArgs e)
         {
-            if (0 == (Scanndy.dm & 1u))
-            {
-                Scanndy.dm |= 1u;
-                bool resetDm = false;
-                try
-                {
-                    Scanndy.eraseDlBeforeAutoDl = false;
-                    resetDm = true;
-                }
-                finally
-                {
-                    if (!resetDm)
-                    {
-                        Scanndy.dm &= ~1u;
-                    }
-                }
-            }
-
             if (true == cbxAutoDl.Checked)
             {
                 Scanndy.eraseDlBeforeAutoDl = cbxEraseScdyDataDl.Checked;

@@ -15,8 +15,6 @@ namespace ScanndyDownload
         public static bool stopTransfer;
         // state of the erase check box before the automatic download forced it on
         public static bool eraseDlBeforeAutoDl;
-        // initialisation mask of the automatic download
-        public static uint dm;
 
         // converts a number string of the C runtime
         [DllImport("msvcrt.dll", CallingConvention = CallingConvention.Cdecl)]
