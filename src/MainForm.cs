@@ -42,7 +42,7 @@ namespace ScanndyDownload
 
         /// <summary>
         /// Constructor
-        /// Initialisation of the mani form window.
+        /// Initialisation of the main form window.
         /// </summary>
 		public MainForm()
 		{
@@ -139,21 +139,21 @@ namespace ScanndyDownload
 
                 // get available COM ports
                 cmbxComPort.Items.Clear();
-                int i = ports.GetLength(0);
-                for (int ii = 0; ii < i; ii++)
+                int count = ports.Length;
+                for (int i = 0; i < count; i++)
                 {
                     unsafe
                     {
-                        IntPtr valptr = Marshal.StringToHGlobalAnsi((ports[ii].Substring(3))); //extract number
+                        IntPtr valptr = Marshal.StringToHGlobalAnsi(ports[i].Substring(3)); //extract number
                         sbyte* val = (sbyte*)valptr.ToPointer();
-                        int po = Scanndy.atoi(val);
+                        int port = Scanndy.atoi(val);
                         Marshal.FreeHGlobal(valptr);
-                        if(0 != po)
-                            cmbxComPort.Items.Add(po.ToString("d"));
+                        if(0 != port)
+                            cmbxComPort.Items.Add(port.ToString("d"));
                     }
                 }
 
-                if (i == 0)
+                if (count == 0)
                 {
                     MessageBox.Show("No ports available", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cmbxComPort.Items.Add("0");

@@ -102,15 +102,15 @@ namespace ScanndyDownload.Tests
         // waits until the data transfer on the worker thread has ended
         void WaitTransfer()
         {
-            FieldInfo dl = typeof(MainForm).Assembly.GetType("ScanndyDownload.Scanndy").GetField("transferRunning");
-            for (int i = 0; i < 500 && (bool)dl.GetValue(null); i++)
+            FieldInfo running = typeof(MainForm).Assembly.GetType("ScanndyDownload.Scanndy").GetField("transferRunning");
+            for (int i = 0; i < 500 && (bool)running.GetValue(null); i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
             Thread.Sleep(50);
             Application.DoEvents();
-            Assert.IsFalse((bool)dl.GetValue(null), "transfer still running");
+            Assert.IsFalse((bool)running.GetValue(null), "transfer still running");
         }
 
         string Bank(int bank)
